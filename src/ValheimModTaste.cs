@@ -29,10 +29,10 @@ namespace TombstoneSecure
             static bool Prefix(TombStone __instance)
             {
                 Debug.Log("iniciando debug.");
-                var owner = __instance.IsOwner();
+
 
                  
-                     if (!owner)
+                     if (!__instance.IsOwner())
                      {
                          Debug.Log("Jogador: ele não é");
                          Player.m_localPlayer.Message(MessageHud.MessageType.Center, "Esses itens não pertencem a você");
