@@ -29,20 +29,15 @@ namespace TombstoneSecure
             static bool Prefix(TombStone __instance)
             {
                 Debug.Log("iniciando debug.");
-
-
-                 
-                     if (!__instance.IsOwner())
-                     {
-                         Debug.Log("Jogador: ele não é");
-                         Player.m_localPlayer.Message(MessageHud.MessageType.Center, "Esses itens não pertencem a você");
-                         return false;
-                     }
+                if (!__instance.IsOwner())
+                {
+                    Debug.Log("Jogador: ele não é");
+                    Player.m_localPlayer.Message(MessageHud.MessageType.Center, "Esses itens não pertencem a você");
+                    return false;
+                }
 
                 return true;
-
             }
-           
         }
     }
 }
